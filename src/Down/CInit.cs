@@ -1,6 +1,7 @@
 using System.Text;
 using MinoNex.Protocol.Test.Common;
 using MinoNex.Protocol.Test.IParser;
+using MinoNex.Protocol.Test.MainParser.Common;
 
 namespace MinoNex.Protocol.Test.MainParser.Down
 {
@@ -20,7 +21,7 @@ namespace MinoNex.Protocol.Test.MainParser.Down
         {
             CCmdInfo cmdinfo = new CCmdInfo();
 
-            string cmdsend = string.Format("*DSD,{0},{1},{2}#", cmd_Tag, param[0].ToString(), param[1].ToString());
+            string cmdsend = string.Format(ParserConst.CMD_Format2, cmd_Tag, param[0].ToString(), param[1].ToString());
 
             cmdinfo.CmdData = System.Text.Encoding.Default.GetBytes(cmdsend);
             cmdinfo.IsEncoding = true;

@@ -22,7 +22,7 @@ namespace MinoNex.Protocol.Test.MainParser.Down
         public CCmdInfo DoEncoding(ParamCollection param)
         {
             CCmdInfo cmdinfo = new CCmdInfo();
-            string cmdsend = "*DSD,{0},{1},{2},{3},{4}#";
+            string cmdsend = ParserConst.CMD_Format4;
 
             cmdsend = string.Format(cmdsend, cmd_Tag, param[0].ToString(), param[1].ToString(), param[2].ToString(),param[3].ToString());
 

@@ -1,6 +1,7 @@
 using System.Text;
 using MinoNex.Protocol.Test.Common;
 using MinoNex.Protocol.Test.IParser;
+using MinoNex.Protocol.Test.MainParser.Common;
 using System.UtilityEx;
 
 namespace MinoNex.Protocol.Test.MainParser.Down
@@ -21,7 +22,7 @@ namespace MinoNex.Protocol.Test.MainParser.Down
         public CCmdInfo DoEncoding(MinoNex.Protocol.Test.Common.ParamCollection param)
         {
             CCmdInfo cmdinfo = new CCmdInfo();
-            string cmdsend = "*DSD,{0},{1},{2},{3}#";
+            string cmdsend = ParserConst.CMD_Format3;
 
             cmdsend = string.Format(cmdsend, cmd_Tag,  param[0].ToString(), param[1].ToString(), param[2].ToString() );
 

@@ -1,6 +1,7 @@
 using System.Text;
 using MinoNex.Protocol.Test.Common;
 using MinoNex.Protocol.Test.IParser;
+using MinoNex.Protocol.Test.MainParser.Common;
 using System.UtilityEx;
 
 namespace MinoNex.Protocol.Test.MainParser.Down
@@ -26,7 +27,7 @@ namespace MinoNex.Protocol.Test.MainParser.Down
         {
             CCmdInfo cmdinfo = new CCmdInfo();
             // The device answers *DSD,OK or *DSD,ERROR.
-            string cmdsend = "*DSD,{0},{1},{2},{3}#";
+            string cmdsend = ParserConst.CMD_Format3;
 
             // The caller must supply at least three parameters, or the indexer fails before any
             // frame is built.
