@@ -12,7 +12,7 @@ namespace MinoNex.Protocol.Test.MainParser.Common
         public const string CMD_Format3 = "*DSD,{0},{1},{2},{3}#";
         public const string CMD_Format4 = "*DSD,{0},{1},{2},{3},{4}#";
 
-        public const string Retrun_Ok = "OK";
+        public const string Return_Ok = "OK";
         /// <summary>
         /// Compared with reply field 5 in CPara to detect a failed query.
         /// </summary>
